@@ -386,8 +386,8 @@ public class NailMakeOver : MonoBehaviour {
 			nailPaintCol[i].SetActive(false);
 		}
 		nailPaintCol[index].SetActive(true);
-		// Each call adds one more dg2 to the chosen object, even if it already has one.
-		nailPaintCol[index].AddComponent<dg2>();
+		// Each call adds one more DraggableNail to the chosen object, even if it already has one.
+		nailPaintCol[index].AddComponent<DraggableNail>();
 		for (int i=1; i<=6; i++) {
 			GameObject.Find ("SimpleNail" + i).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 		}
