@@ -379,7 +379,7 @@ namespace UnityEngine
         // Forgets every object and starts the named scene, as the player does when it starts.
         internal static void Start(string level)
         {
-            objects.Clear();
+            objects.ToList().ForEach(Remove);
             doomed.Clear();
             kept.Clear();
             invokes.Clear();
