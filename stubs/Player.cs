@@ -36,27 +36,15 @@ public static class Player
         {
             return;
         }
-        float[] numbers = new float[words.Length];
-        for (int i = 2; i < words.Length; i++)
+        string command = words[0];
+        bool known = command == "wait" && words.Length == 2 || command == "click" && words.Length == 2 || command == "drag" && words.Length == 5
+            || command == "send" && (words.Length == 3 || words.Length == 4) || command == "show" && words.Length > 1;
+        if (!known)
         {
-            if (!float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out numbers[i]) && words[0] != "send" && words[0] != "show")
-            {
-                Console.WriteLine("not a number: " + words[i]);
-                return;
-            }
-        }
-        if (words[0] == "wait" && words.Length == 2)
-        {
-            float seconds;
-            if (!float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
-            {
-                Console.WriteLine("not a number: " + words[1]);
-                return;
-            }
-            Wait(seconds);
+            Console.WriteLine("unknown command: " + line.Trim());
             return;
         }
-        if (words[0] == "show" && words.Length > 1)
+        if (command == "show")
         {
             foreach (string name in words.Skip(1))
             {
@@ -64,11 +52,22 @@ public static class Player
             }
             return;
         }
-        bool known = words[0] == "click" && words.Length == 2 || words[0] == "drag" && words.Length == 5
-            || words[0] == "send" && (words.Length == 3 || words.Length == 4);
-        if (!known)
+        float[] numbers = new float[words.Length];
+        int value = 0;
+        for (int i = command == "wait" ? 1 : 2; i < words.Length; i++)
         {
-            Console.WriteLine("unknown command: " + line.Trim());
+            bool number = command == "wait" || command == "drag"
+                ? float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out numbers[i])
+                : i < 3 || int.TryParse(words[i], out value);
+            if (!number)
+            {
+                Console.WriteLine("not a number: " + words[i]);
+                return;
+            }
+        }
+        if (command == "wait")
+        {
+            Wait(numbers[1]);
             return;
         }
         GameObject target = GameObject.Find(words[1]);
@@ -77,13 +76,13 @@ public static class Player
             Console.WriteLine("no object " + words[1]);
             return;
         }
-        if (words[0] == "click")
+        if (command == "click")
         {
             Engine.Press(target);
             Engine.Release();
             Engine.Frame();
         }
-        if (words[0] == "drag")
+        if (command == "drag")
         {
             Engine.Press(target);
             Engine.Frame();
@@ -92,14 +91,8 @@ public static class Player
             Engine.Release();
             Engine.Frame();
         }
-        if (words[0] == "send")
+        if (command == "send")
         {
-            int value = 0;
-            if (words.Length == 4 && !int.TryParse(words[3], out value))
-            {
-                Console.WriteLine("not a number: " + words[3]);
-                return;
-            }
             target.SendMessage(words[2], words.Length == 4 ? (object)value : null);
             Engine.Frame();
         }
