@@ -1,47 +1,32 @@
 // The scenes' objects as blank placeholders, in place of the engine's scene files and the art:
 // each object is named as the scripts look it up and has the components that they ask for. Each
 // draggable item starts at (3, -3), outside every drop zone.
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 static class Scenes
 {
-    static readonly string[] names = { "Splash", "MainMenu", "Spa1", "Spa2", "Spa3", "Selection2", "NailMakeOver", "LastScene" };
+    static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>
+    {
+        { "Splash", () => new GameObject("Splash").AddComponent<Splash>() },
+        { "MainMenu", () => new GameObject("SelectionScene").AddComponent<SelectionScene>() },
+        { "Selection2", () => new GameObject("SelectionScene2").AddComponent<SelectionScene2>() },
+        { "Spa1", Spa1 },
+        { "Spa2", Spa2 },
+        { "Spa3", Spa3 },
+        { "NailMakeOver", NailMakeOver },
+        { "LastScene", () => { } }
+    };
 
     internal static bool Has(string level)
     {
-        return System.Array.IndexOf(names, level) >= 0;
+        return scenes.ContainsKey(level);
     }
 
     internal static void Make(string level)
     {
-        if (level == "Splash")
-        {
-            new GameObject("Splash").AddComponent<Splash>();
-        }
-        if (level == "MainMenu")
-        {
-            new GameObject("SelectionScene").AddComponent<SelectionScene>();
-        }
-        if (level == "Selection2")
-        {
-            new GameObject("SelectionScene2").AddComponent<SelectionScene2>();
-        }
-        if (level == "Spa1")
-        {
-            Spa1();
-        }
-        if (level == "Spa2")
-        {
-            Spa2();
-        }
-        if (level == "Spa3")
-        {
-            Spa3();
-        }
-        if (level == "NailMakeOver")
-        {
-            NailMakeOver();
-        }
+        scenes[level]();
     }
 
     static void Spa1()
@@ -135,16 +120,15 @@ static class Scenes
         }
         Button("EndScene", nailMakeOver, "Next", true);
         Button("NextButton", nailMakeOver, "LoadGrid", false).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-        Sprites(1, "NailArtScreen", "ToppingTools", "SimpleNailPaintCollider", "DiamotiesItems");
-        foreach (string screen in new[] { "NailArtScreen", "ToppingTools", "SimpleNailPaintCollider", "DiamotiesItems" })
+        foreach (GameObject screen in Sprites(1, "NailArtScreen", "ToppingTools", "SimpleNailPaintCollider", "DiamotiesItems"))
         {
-            GameObject.Find(screen).transform.localScale = Vector3.zero;
+            screen.transform.localScale = Vector3.zero;
         }
-        string[] tabs = { "ToppingBtn", "NailPaintBtn", "DiamontiesBtn" };
-        for (int i = 0; i < 3; i++)
+        GameObject[] tabs = Sprites(1, "ToppingBtn", "NailPaintBtn", "DiamontiesBtn");
+        for (int i = 0; i < tabs.Length; i++)
         {
-            Sprites(1, tabs[i])[0].AddComponent<BoxCollider>();
-            GameObject.Find(tabs[i]).transform.position = new Vector3(i - 3, 2, 0);
+            tabs[i].AddComponent<BoxCollider>();
+            tabs[i].transform.position = new Vector3(i - 3, 2, 0);
         }
 
         // The nail: the topping tools and the polish items are dragged onto it.
