@@ -322,10 +322,10 @@ public class NailMakeOver : MonoBehaviour {
 								GameObject.Find ("SimpleNail" + i).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 						}
 						GameObject.Find ("DefaultNail").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
-			// The paint tab hides the topping tools but leaves DiamotiesItems at whatever scale it
-			// had.
+			// The paint tab hides the topping tools and the diamond items.
 			iTween.ScaleTo(GameObject.Find("ToppingTools"),iTween.Hash("x",0f,"y",0f,"time",0f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			iTween.ScaleTo(GameObject.Find("SimpleNailPaintCollider"),iTween.Hash("x",1f,"y",1f,"time",0f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("DiamotiesItems"),iTween.Hash("x",0f,"y",0f,"time",0f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 		}
 		if (index == 3) {
 						diomantiesGrid.SetActive(true);

@@ -71,6 +71,9 @@ public class NailTests
         Assert.Equal(1, Scale("ToppingTools"));
         Assert.Equal(0, Scale("DiamotiesItems"));
 
+        Driver.Run("send NailMakeOver ToppingGridActive 3", "send NailMakeOver ToppingGridActive 2");
+        Assert.Equal(0, Scale("DiamotiesItems"));
+
         Driver.Play("NailMakeOver", "send NailMakeOver NailPaintGridActive");
         Assert.True(GameObject.Find("ToppingGrid").activeSelf);
     }
