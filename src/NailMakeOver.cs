@@ -56,9 +56,9 @@ public class NailMakeOver : MonoBehaviour {
 
 
 
-				// At 7 the counter returns to 0 without touching any sprite, so the next press
-				// becomes step 1 and moves Bg to Bg1 again.
-				if(_Steps==7){
+				// At 6 the counter also returns to 0, so the next press becomes step 1 and moves Bg
+				// to Bg1 again.
+				if(_Steps==6){
 					_Steps=0;
 				}
 
@@ -352,7 +352,7 @@ public class NailMakeOver : MonoBehaviour {
 
 	//***********************************************************NailPaintGridActive*****************************************************//
 	public void NailPaintGridActive(){
-		toppingGrid.SetActive (true);
+		nailPaintGrid.SetActive (true);
 
 	}
 
@@ -366,8 +366,8 @@ public class NailMakeOver : MonoBehaviour {
 				toppingTool[i].SetActive(false);
 			}
 			toppingTool[index].SetActive(true);
-		// A dg component is added on every call, so choosing the same tool again stacks another dg
-		// on that object.
+		// A dg component is added only once, so choosing the same tool again keeps its one dg.
+		if (toppingTool[index].GetComponent<dg>() == null)
 		toppingTool[index].AddComponent<dg>();
 			for (int i=1; i<=5; i++) {
 				GameObject.Find ("DesignSample" + i).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
@@ -386,7 +386,8 @@ public class NailMakeOver : MonoBehaviour {
 			nailPaintCol[i].SetActive(false);
 		}
 		nailPaintCol[index].SetActive(true);
-		// Each call adds one more DraggableNail to the chosen object, even if it already has one.
+		// A DraggableNail is added only if the chosen object has none yet.
+		if (nailPaintCol[index].GetComponent<DraggableNail>() == null)
 		nailPaintCol[index].AddComponent<DraggableNail>();
 		for (int i=1; i<=6; i++) {
 			GameObject.Find ("SimpleNail" + i).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);

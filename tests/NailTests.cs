@@ -75,7 +75,7 @@ public class NailTests
         Assert.Equal(0, Scale("DiamotiesItems"));
 
         Driver.Play("NailMakeOver", "send NailMakeOver NailPaintGridActive");
-        Assert.True(GameObject.Find("ToppingGrid").activeSelf);
+        Assert.True(GameObject.Find("NailPaintGrid").activeSelf);
     }
 
     [Fact]
@@ -144,7 +144,7 @@ public class NailTests
         Driver.Play("NailMakeOver", "send NailMakeOver OnRightBtnPressed 2");
         string[] backgrounds = { "Bg", "Bg1", "Bg2", "Bg3", "Bg4", "Bg5" };
         Assert.Equal(new[] { "Bg" }, backgrounds.Where(name => Driver.Alpha(name) == 1));
-        foreach (string expected in new[] { "Bg1", "Bg2", "Bg3", "Bg4", "Bg5", "Bg", "Bg", "Bg1" })
+        foreach (string expected in new[] { "Bg1", "Bg2", "Bg3", "Bg4", "Bg5", "Bg", "Bg1" })
         {
             Driver.Run("send NailMakeOver OnRightBtnPressed 1");
             Assert.Equal(new[] { expected }, backgrounds.Where(name => Driver.Alpha(name) == 1));
