@@ -80,7 +80,7 @@ public class DraggableNail : MonoBehaviour
     {
         Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 
-        Vector3 curPosition = ((Camera.main.ScreenToWorldPoint(curScreenPoint)) + offset);
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
         // z is forced to -1 on every drag frame, whatever the offset gives. Release restores the
         // whole local position from myPos, z included.
         gameObject.transform.position = new Vector3(curPosition.x, curPosition.y, -1);

@@ -96,7 +96,7 @@ public class dg : MonoBehaviour {
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint)+ offset;
 		// Z is forced to -1 on every frame, whatever depth the cursor conversion gives. Only x and
 		// y follow the cursor.
-		gameObject.transform.position = new Vector3(curPosition.x,curPosition.y,(float)-1f);
+		gameObject.transform.position = new Vector3(curPosition.x,curPosition.y,-1f);
 
 
 		// Records the position on the first frame after a reset. Any later frame where the tool
