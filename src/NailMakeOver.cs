@@ -366,9 +366,9 @@ public class NailMakeOver : MonoBehaviour {
 				toppingTool[i].SetActive(false);
 			}
 			toppingTool[index].SetActive(true);
-		// A dg component is added only once, so choosing the same tool again keeps its one dg.
-		if (toppingTool[index].GetComponent<dg>() == null)
-		toppingTool[index].AddComponent<dg>();
+		// A DraggableTool is added only once, so choosing the same tool again keeps its one drag handler.
+		if (toppingTool[index].GetComponent<DraggableTool>() == null)
+		toppingTool[index].AddComponent<DraggableTool>();
 			for (int i=1; i<=5; i++) {
 				GameObject.Find ("DesignSample" + i).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 			}

@@ -40,7 +40,7 @@ public class Spa1 : MonoBehaviour {
 	{
         // Dragging and the jelly effect are switched on only now, after the hands are in place, so
         // the tube cannot be grabbed while the entrance is still playing.
-        GameObject.Find("TubeGreen").AddComponent<dg>();
+        GameObject.Find("TubeGreen").AddComponent<DraggableTool>();
         GameObject.Find("TubeGreen").AddComponent<jellyeffect>();
 	}
 	
@@ -78,7 +78,7 @@ public class Spa1 : MonoBehaviour {
 	
 	public void TubeYellowDg()
 	{
-        GameObject.Find("TubeYellow").AddComponent<dg>();
+        GameObject.Find("TubeYellow").AddComponent<DraggableTool>();
         GameObject.Find("TubeYellow").AddComponent<jellyeffect>();
 	}
 	

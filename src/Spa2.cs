@@ -36,7 +36,7 @@ public class Spa2 : MonoBehaviour {
 	
 	public void TuserDg()
 	{
-        GameObject.Find("Item2").AddComponent<dg>();
+        GameObject.Find("Item2").AddComponent<DraggableTool>();
         GameObject.Find("Item2").AddComponent<jellyeffect>();
     }
 	
@@ -46,7 +46,7 @@ public class Spa2 : MonoBehaviour {
         // becomes draggable, so a hidden item cannot be dragged.
         GameObject.Find("Item2_2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Item2_2front").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item2_2").AddComponent<dg>();
+        GameObject.Find("Item2_2").AddComponent<DraggableTool>();
         GameObject.Find("Item2_2").AddComponent<jellyeffect>();
 
     }
@@ -55,7 +55,7 @@ public class Spa2 : MonoBehaviour {
 	{
         GameObject.Find("Item2_3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Item2_3front").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item2_3").AddComponent<dg>();
+        GameObject.Find("Item2_3").AddComponent<DraggableTool>();
         GameObject.Find("Item2_3").AddComponent<jellyeffect>();
 
     }
@@ -64,7 +64,7 @@ public class Spa2 : MonoBehaviour {
 	{
         GameObject.Find("Item2_4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Item2_4front").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item2_4").AddComponent<dg>();
+        GameObject.Find("Item2_4").AddComponent<DraggableTool>();
         GameObject.Find("Item2_4").AddComponent<jellyeffect>();
 
     }
@@ -73,7 +73,7 @@ public class Spa2 : MonoBehaviour {
 	{
         GameObject.Find("Item2_5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Item2_5front").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item2_5").AddComponent<dg>();
+        GameObject.Find("Item2_5").AddComponent<DraggableTool>();
         GameObject.Find("Item2_5").AddComponent<jellyeffect>();
 
     }
@@ -82,7 +82,7 @@ public class Spa2 : MonoBehaviour {
 	{
         // The Item1 chain has no front sprite; only its own alpha and drag components are set in
         // later steps.
-        GameObject.Find("Item1").AddComponent<dg>();
+        GameObject.Find("Item1").AddComponent<DraggableTool>();
          GameObject.Find("Item1").AddComponent<jellyeffect>();
 
 
@@ -91,7 +91,7 @@ public class Spa2 : MonoBehaviour {
 	public void PimpleStick2Dg()
 	{
         GameObject.Find("Item1_2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item1_2").AddComponent<dg>();
+        GameObject.Find("Item1_2").AddComponent<DraggableTool>();
          GameObject.Find("Item1_2").AddComponent<jellyeffect>();
 
 
@@ -100,7 +100,7 @@ public class Spa2 : MonoBehaviour {
 	public void PimpleStick3Dg()
 	{
         GameObject.Find("Item1_3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item1_3").AddComponent<dg>();
+        GameObject.Find("Item1_3").AddComponent<DraggableTool>();
         GameObject.Find("Item1_3").AddComponent<jellyeffect>();
 
 
@@ -109,7 +109,7 @@ public class Spa2 : MonoBehaviour {
 	public void PimpleStick4Dg()
 	{
         GameObject.Find("Item1_4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item1_4").AddComponent<dg>();
+        GameObject.Find("Item1_4").AddComponent<DraggableTool>();
         GameObject.Find("Item1_4").AddComponent<jellyeffect>();
 
 
@@ -118,7 +118,7 @@ public class Spa2 : MonoBehaviour {
 	public void PimpleStick5Dg()
 	{
         GameObject.Find("Item1_5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Item1_5").AddComponent<dg>();
+        GameObject.Find("Item1_5").AddComponent<DraggableTool>();
         GameObject.Find("Item1_5").AddComponent<jellyeffect>();
 
     }

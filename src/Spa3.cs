@@ -44,7 +44,7 @@ public class Spa3 : MonoBehaviour {
         // cannot add another drag component to it.
         GameObject.Find("Item1").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("Bitem1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Bitem1").AddComponent<dg>();
+        GameObject.Find("Bitem1").AddComponent<DraggableTool>();
         GameObject.Find("Bitem1").AddComponent<jellyeffect>();
     }
 	
@@ -61,7 +61,7 @@ public class Spa3 : MonoBehaviour {
 	
 	public void ShowerDg()
 	{
-        GameObject.Find("Shower").AddComponent<dg>();
+        GameObject.Find("Shower").AddComponent<DraggableTool>();
          GameObject.Find("Shower").AddComponent<jellyeffect>();
 
     }
@@ -80,7 +80,7 @@ public class Spa3 : MonoBehaviour {
 	{
         GameObject.Find("Item2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("Bitem2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("Bitem2").AddComponent<dg>();
+        GameObject.Find("Bitem2").AddComponent<DraggableTool>();
         GameObject.Find("Bitem2").AddComponent<jellyeffect>();
     }
 
@@ -92,7 +92,7 @@ public class Spa3 : MonoBehaviour {
 	
 	public void Shower2Dg()
 	{
-        GameObject.Find("Shower2").AddComponent<dg>();
+        GameObject.Find("Shower2").AddComponent<DraggableTool>();
          GameObject.Find("Shower2").AddComponent<jellyeffect>();
 
 
@@ -111,7 +111,7 @@ public class Spa3 : MonoBehaviour {
         GameObject.Find("Item3").GetComponent<tk2dButton>().enabled = false;
 
         GameObject.Find("Bitem3").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
-        GameObject.Find("Bitem3").AddComponent<dg>();
+        GameObject.Find("Bitem3").AddComponent<DraggableTool>();
         GameObject.Find("Bitem3").AddComponent<jellyeffect>();
     }
 	
@@ -124,7 +124,7 @@ public class Spa3 : MonoBehaviour {
 	
 	public void Shower3Dg()
 	{
-        GameObject.Find("Shower3").AddComponent<dg>();
+        GameObject.Find("Shower3").AddComponent<DraggableTool>();
         GameObject.Find("Shower3").AddComponent<jellyeffect>();
 
     }
@@ -141,7 +141,7 @@ public class Spa3 : MonoBehaviour {
         GameObject.Find("Item4").GetComponent<tk2dButton>().enabled = false;
 
         GameObject.Find("Bitem4").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
-        GameObject.Find("Bitem4").AddComponent<dg>();
+        GameObject.Find("Bitem4").AddComponent<DraggableTool>();
         GameObject.Find("Bitem4").AddComponent<jellyeffect>();
     }
 	
@@ -154,7 +154,7 @@ public class Spa3 : MonoBehaviour {
 	
 	public void Shower4Dg()
 	{
-        GameObject.Find("Shower4").AddComponent<dg>();
+        GameObject.Find("Shower4").AddComponent<DraggableTool>();
          GameObject.Find("Shower4").AddComponent<jellyeffect>();
     }
 	

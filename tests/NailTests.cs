@@ -85,7 +85,7 @@ public class NailTests
             "drag ToppingTool1 0 -1 2", "send NailMakeOver ActiveToppingTool 3");
         Assert.Equal(1, Driver.Alpha("Nail2_1"));
         Assert.Null(GameObject.Find("ToppingTool1"));
-        Assert.NotNull(GameObject.Find("ToppingTool3").GetComponent<dg>());
+        Assert.NotNull(GameObject.Find("ToppingTool3").GetComponent<DraggableTool>());
 
         Driver.Run("drag ToppingTool3 0 -1 2");
 

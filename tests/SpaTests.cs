@@ -67,7 +67,7 @@ public class SpaTests
     {
         Driver.Play("Spa2", "wait 1.1");
         float held = -1;
-        GameObject.Find("Item2").GetComponent<dg>().ActionMoveEvent += () => held = Driver.Alpha("Circle1");
+        GameObject.Find("Item2").GetComponent<DraggableTool>().ActionMoveEvent += () => held = Driver.Alpha("Circle1");
 
         Driver.Run("drag Item2 1.5 1 2");
 
@@ -112,10 +112,10 @@ public class SpaTests
     }
 
     [Fact]
-    public void DgRaisesItsEventsOnPressDragAndRelease()
+    public void DraggableToolRaisesItsEventsOnPressDragAndRelease()
     {
         Driver.Play("Spa1", "wait 5.1");
-        dg tube = GameObject.Find("TubeGreen").GetComponent<dg>();
+        DraggableTool tube = GameObject.Find("TubeGreen").GetComponent<DraggableTool>();
         string events = "";
         tube.ActionDownEvent += () => events += "down ";
         tube.ActionMoveEvent += () => events += "move ";

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using System;
 
 [RequireComponent(typeof(BoxCollider))]
-public class dg : MonoBehaviour {
+public class DraggableTool : MonoBehaviour {
 
 	private Vector3 screenPoint;
 	private Vector3 offset;
@@ -124,7 +124,7 @@ public class dg : MonoBehaviour {
 								// the tube is not snapped back and the cap is not restored; the
 								// Spa1 animation takes over from here. The cap is hidden again
 								// explicitly for the same reason.
-								Destroy(this.gameObject.GetComponent<dg>());
+								Destroy(this.gameObject.GetComponent<DraggableTool>());
 								GameObject.Find("TubeGreenCap").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 								GameObject.Find("Spa1").GetComponent<Spa1>().TubeGreenAnim();
 							}
@@ -138,7 +138,7 @@ public class dg : MonoBehaviour {
 					if(this.gameObject.transform.position.x < 1.46f){
 						if(this.gameObject.transform.position.y < 2.49f){
 							if(this.gameObject.transform.name == "TubeYellow"){
-								Destroy(this.gameObject.GetComponent<dg>());
+								Destroy(this.gameObject.GetComponent<DraggableTool>());
 								GameObject.Find("TubeYellowCap").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 								GameObject.Find("Spa1").GetComponent<Spa1>().TubeYellowDgAnim();
 							}
