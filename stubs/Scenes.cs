@@ -92,13 +92,13 @@ static class Scenes
         script.nailPaintGrid = Inactive(new GameObject("NailPaintGrid"));
         script.diomantiesGrid = Inactive(new GameObject("DiamontiesGrid"));
         script.toppingTool = new GameObject[5];
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < script.toppingTool.Length; i++)
         {
             script.toppingTool[i] = Inactive(Items(1, "ToppingTool" + (i + 1))[0]);
             script.toppingTool[i].tag = "Nbtn2";
         }
         script.nailPaintCol = new GameObject[6];
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < script.nailPaintCol.Length; i++)
         {
             script.nailPaintCol[i] = Inactive(Items(1, "Item" + (i + 1))[0]);
             script.nailPaintCol[i].tag = "Nbtn3";
